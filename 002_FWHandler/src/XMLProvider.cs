@@ -1,0 +1,13 @@
+namespace FWHandler
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    public class XMLProvider
+    {
+        public XMLProvider()
+        {
+
+        }
+    }
+}
