@@ -20,9 +20,8 @@ namespace EmailMessage
                 htmltext = File.ReadAllText(@"C:\_UITest\Result\TestResult.html");
 
                 string sourcePath = @"C:\_UITest\Result\";
-                // DirectoryInfo converts to its Name here, so this is the share root plus the
-                // newest folder's name.
-                string copyPath = scrDir + @directoryInfo;
+                // The share root plus the newest folder's name.
+                string copyPath = scrDir + directoryInfo.Name;
                 foreach (string dirPath in Directory.GetFiles(sourcePath, "*", SearchOption.AllDirectories))
                 {
                     // Subpaths under the result folder are kept, but File.Copy does not create

@@ -1,6 +1,13 @@
 namespace FWHandler
 {
     /// <summary>
+    /// Marks the controller that the handlers are built over; it declares no members.
+    /// </summary>
+    public interface IFWController
+    {
+    }
+
+    /// <summary>
     /// Contract for app lifecycle and window attachment. AppHandler forwards to it unchanged.
     /// </summary>
     public interface IFWApps

@@ -11,7 +11,6 @@ using FlaUI.Core.Shapes;
 using FlaUI.Core.Tools;
 using FlaUI.Core.WindowsAPI;
 using FlaUI.UIA2;
-using FlaUI.UIA2.Patterns;
 using AutomationElement = FlaUI.Core.AutomationElements.Infrastructure.AutomationElement;
 
 namespace FWHandler
@@ -1625,6 +1624,25 @@ namespace FWHandler
         public void KeyBoardType(char c)
         {
             Keyboard.Type(c);
+        }
+
+        /// <summary>
+        /// Keys in the order of EnumProviderPressSpecialKeys, whose values run from 0 without a gap.
+        /// </summary>
+        private static readonly VirtualKeyShort[] specialKeys =
+        {
+            VirtualKeyShort.ENTER, VirtualKeyShort.SPACE, VirtualKeyShort.ESCAPE, VirtualKeyShort.SHIFT,
+            VirtualKeyShort.CONTROL, VirtualKeyShort.ALT, VirtualKeyShort.BACK, VirtualKeyShort.TAB,
+            VirtualKeyShort.UP, VirtualKeyShort.DOWN, VirtualKeyShort.LEFT, VirtualKeyShort.RIGHT,
+            VirtualKeyShort.DELETE,
+        };
+
+        /// <summary>
+        /// Types one special key through keyboard input into whatever window has the focus.
+        /// </summary>
+        public void KeyBoardTypeSpecialKeys(EnumProviderPressSpecialKeys keys)
+        {
+            Keyboard.Type(specialKeys[(int)keys]);
         }
     }
 }

@@ -3,7 +3,7 @@ namespace FWHandler
     /// <summary>
     /// Has no members.
     /// </summary>
-    public class XMLProvider
+    public class XMLProvider : IXML
     {
         public XMLProvider()
         {

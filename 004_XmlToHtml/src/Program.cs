@@ -67,10 +67,9 @@ namespace XmlToHtml
                 string destinationPath = soucePath + @"\" + releaseRemoveBuildNumber;
                 foreach (string pathResult in Directory.GetFiles(resultDir, "*", SearchOption.AllDirectories))
                 {
-                    // Destination is built from destinationPath plus the combined path, so the
-                    // folder name appears twice in the result; File.Copy throws if the target
-                    // directory is missing or the file already exists.
-                    string pathDestination = destinationPath + Path.Combine(destinationPath, pathResult.Substring(resultDir.Length));
+                    // The file keeps its path below the result folder; File.Copy throws if the
+                    // target directory is missing or the file already exists.
+                    string pathDestination = Path.Combine(destinationPath, pathResult.Substring(resultDir.Length));
                     File.Copy(pathResult, pathDestination);
                 }
             }
@@ -83,12 +82,11 @@ namespace XmlToHtml
                 DirectoryInfo info = new DirectoryInfo(localPath).GetDirectories("*", SearchOption.TopDirectoryOnly).OrderByDescending(d => d.LastWriteTimeUtc).First();
                 // The folder name is appended directly, so LocalPath needs a trailing separator to
                 // form a valid path.
-                string copyLocalPath = localPath + $"{info}";
+                string copyLocalPath = localPath + info.Name;
                 foreach (string pathResult in Directory.GetFiles(outputResultDir, "*", SearchOption.AllDirectories))
                 {
-                    // As on the server branch, copyLocalPath is prefixed onto a path that already
-                    // contains it.
-                    string pathDestination = copyLocalPath + Path.Combine(copyLocalPath, pathResult.Substring(outputResultDir.Length));
+                    // As on the server branch, the file keeps its path below the result folder.
+                    string pathDestination = Path.Combine(copyLocalPath, pathResult.Substring(outputResultDir.Length));
                     File.Copy(pathResult, pathDestination);
                 }
             }

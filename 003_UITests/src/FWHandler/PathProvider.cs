@@ -31,6 +31,12 @@ namespace FWHandler
         public static string PathToErrorScreen { get; set; } = @"C:\UITestResult\";
         public static string PathToJavaLocation { get; } = @"C:\Program Files (x86)\Common Files\Oracle\Java\javapath\java.exe";
         /// <summary>
+        /// The Notepad suite's files beside the suite: the one the Open dialog opens, shipped with
+        /// Notepad_TestString in it, and the one that Save As writes.
+        /// </summary>
+        public static string Notepad_PathToApp { get; } = AppDomain.CurrentDomain.BaseDirectory + "Notepad_TestString.txt";
+        public static string Notepad_TestFile { get; } = AppDomain.CurrentDomain.BaseDirectory + "Notepad_TestFile.txt";
+        /// <summary>
         /// Network share, so this path resolves only on machines that can reach the file server.
         /// </summary>
         public static string PathToNewestDevtools { get; } = @"\\fileserver.example\HoldingArea\FDTVersions\develop\latest";

@@ -211,6 +211,20 @@ namespace FWHandler
         public static String DevtoolsVersion { get; set; } = "";
         public static String DevtoolsBuildInfo { get; set; } = "";
         public static String BeginingTime { get; set; } = "";
+        /// <summary>
+        /// Notepad suite texts. _Modified is the string less its last character, as Backspace at
+        /// the end leaves it; the text to find holds "cau" twice, fewer times than the suite searches.
+        /// </summary>
+        public static String Notepad_TestString { get; } = "Toto je testovací text";
+        public static String Notepad_TestString_Modified { get; } = "Toto je testovací tex";
+        public static String Notepad_TestToFind { get; } = "cau svete, cau";
+        /// <summary>
+        /// Five pastes, each followed by Enter; the _Modified form has the 'a' typed at the start
+        /// of the third line.
+        /// </summary>
+        public static String Notepad_CopyPasteTest { get; } = "Toto je testovací text\r\nToto je testovací text\r\nToto je testovací text\r\nToto je testovací text\r\nToto je testovací text\r\n";
+        public static String Notepad_CopyPasteTest_Modified { get; } = "Toto je testovací text\r\nToto je testovací text\r\naToto je testovací text\r\nToto je testovací text\r\nToto je testovací text\r\n";
+        public static String Notepad_DocumentType { get; } = "Textové dokumenty (*.txt)";
         public static string AddProjectWrongSiteError { get; set; } = @"Unable to resolve group for product TestProject using location ""\\fileserver.example\HoldingArea\ProjectBuildsFDT"". Check file ""products.xml"".";
     }
 }

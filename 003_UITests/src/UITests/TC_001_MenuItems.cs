@@ -39,7 +39,7 @@ namespace UITests
 
             FWHandler.TextBox.Find("1148").Text = PathProvider.Notepad_PathToApp;
 
-            FWHandler.ComboBox.Select("1136");
+            FWHandler.ComboBox.Select("1136", 0);
 
             // The file name comes from ValueProvider and is entered after the folder path, so the
             // dialog resolves it against that folder when Enter is pressed.

@@ -61,8 +61,8 @@ namespace UITests
             // Left then Right puts the caret back at the end, Delete there removes nothing, and
             // Backspace drops the last character, which gives Notepad_TestString_Modified.
             FWHandler.Input
-                .KeyBoardSpecialType(EnumProviderPressSpecialKeys.Left)
-                .KeyBoardSpecialType(EnumProviderPressSpecialKeys.Right)
+                .KeyBoardSpecialType(EnumProviderPressSpecialKeys.ArrowLeft)
+                .KeyBoardSpecialType(EnumProviderPressSpecialKeys.ArrowRight)
                 .KeyBoardSpecialType(EnumProviderPressSpecialKeys.Delete)
                 .KeyBoardSpecialType(EnumProviderPressSpecialKeys.Backspace);
 

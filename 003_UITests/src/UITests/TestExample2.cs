@@ -79,7 +79,7 @@ namespace UITests
 			InitUiTest(MethodBase.GetCurrentMethod().Name);
 			RadioButton.Click("radioButton2", 0);
 			Button.Invoke("buttonSourcePath", 0);
-			Tree.Find("100", 0).ScrollBarsHandler.Scroll(0, EnumProviderScrollBarsVertical.Down);
+			Tree.Find("100", 0).ScrollBarsHandler.Scroll(0, EnumProviderScrollBarsVertical.NormalDown);
 			TreeItem.Click("user", 0);
 			Button.Invoke("2", 0);
 			TextBox.Find("1001", 0).Text = PathProvider.PathToProjectLocal;
@@ -263,7 +263,7 @@ namespace UITests
 			// it.
 			for (int i = 0; i < 5; i++)
 			{
-				Input.KeyBoardSpecialType(EnumProviderPressSpecialKeys.BackSpace);
+				Input.KeyBoardSpecialType(EnumProviderPressSpecialKeys.Backspace);
 	}
 			Input.KeyBoardSpecialType(EnumProviderPressSpecialKeys.Enter);
 			RadioButton.Click("radioButton2", waitStandart);
@@ -280,7 +280,7 @@ namespace UITests
 			MenuItem.Click("Site: Sylenia", waitStandart);
 			for (int i = 0; i < 4; i++)
 			{
-				Input.KeyBoardSpecialType(EnumProviderPressSpecialKeys.BackSpace);
+				Input.KeyBoardSpecialType(EnumProviderPressSpecialKeys.Backspace);
 			}
 			Input.KeyBoardSpecialType(EnumProviderPressSpecialKeys.Enter);
 

@@ -158,7 +158,7 @@ namespace UITests
             ComboBox.Click("Scope", 0);
             // One Down then Enter moves the Scope selection a single step. Line 151 presses Up
             // once to return it.
-            Input.KeyBoardSpecialType(EnumProviderPressSpecialKeys.down).KeyBoardSpecialType(EnumProviderPressSpecialKeys.enter);
+            Input.KeyBoardSpecialType(EnumProviderPressSpecialKeys.ArrowDown).KeyBoardSpecialType(EnumProviderPressSpecialKeys.Enter);
             string verifyName = Window.Find("Build", waitStandart).Label.ElementName("labelBody", waitStandart);
             Assert.That(verifyName, Is.EqualTo(BuildOption4), GuesErrorProvider.CompareTwoValuesLabelError);
             Window.Find("Build", waitStandart).Button.Click("buttonPlay", 0);
@@ -178,7 +178,7 @@ namespace UITests
             ComboBox.Click("Scope", 0);
             // This undoes the single Down at line 133, so Scope is back at its starting entry for
             // later tests.
-            Input.KeyBoardSpecialType(EnumProviderPressSpecialKeys.up).KeyBoardSpecialType(EnumProviderPressSpecialKeys.enter);
+            Input.KeyBoardSpecialType(EnumProviderPressSpecialKeys.ArrowUp).KeyBoardSpecialType(EnumProviderPressSpecialKeys.Enter);
         }
 
         [Test]
@@ -191,10 +191,10 @@ namespace UITests
             ComboBox.Click("Scope", 0);
             for (int i = 0; i < NUMBEROFARROWDOWN; i++)
             {
-                Input.KeyBoardSpecialType(EnumProviderPressSpecialKeys.down);          
+                Input.KeyBoardSpecialType(EnumProviderPressSpecialKeys.ArrowDown);          
             }
             // Space toggles the highlighted entry and Enter closes the list.
-            Input.KeyBoardSpecialType(EnumProviderPressSpecialKeys.space).KeyBoardSpecialType(EnumProviderPressSpecialKeys.enter);
+            Input.KeyBoardSpecialType(EnumProviderPressSpecialKeys.Space).KeyBoardSpecialType(EnumProviderPressSpecialKeys.Enter);
             string verifyName = Window.Find("Build", waitStandart).Label.ElementName("labelBody", waitStandart);
             Assert.That(verifyName, Is.EqualTo(BuildOption4), GuesErrorProvider.CompareTwoValuesLabelError);
             Window.Find("Build", waitStandart).Button.Click("buttonPlay", 0);
@@ -219,9 +219,9 @@ namespace UITests
             // The loop runs twice (i = 0 and 1), pressing Up two times before Enter.
             for (int i=0; i<= 2-1; i++)
             {
-                Input.KeyBoardSpecialType(EnumProviderPressSpecialKeys.up);
+                Input.KeyBoardSpecialType(EnumProviderPressSpecialKeys.ArrowUp);
             }
-            Input.KeyBoardSpecialType(EnumProviderPressSpecialKeys.enter);
+            Input.KeyBoardSpecialType(EnumProviderPressSpecialKeys.Enter);
         }
 
         [Test]
@@ -577,7 +577,7 @@ namespace UITests
             // first one.
             if (TestContext.CurrentContext.Result.Outcome.Status == NUnit.Framework.Interfaces.TestStatus.Failed)
             {
-                App.AppClose(EnumClose.terminateByCommandLine);
+                App.AppKill();
                 PreCondition();
             }
         }
