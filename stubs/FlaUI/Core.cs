@@ -242,10 +242,12 @@ namespace FlaUI.Core.Shapes
 
 namespace FlaUI.Core.Definitions
 {
+    /// <summary>
+    /// The control types that the callers ask for; every other control is a pane.
+    /// </summary>
     public enum ControlType
     {
-        Button, CheckBox, ComboBox, Edit, List, ListItem, Menu, MenuBar, MenuItem, Pane, ProgressBar,
-        RadioButton, ScrollBar, StatusBar, Text, ToolBar, Tree, TreeItem, Window
+        Pane, ComboBox
     }
 }
 

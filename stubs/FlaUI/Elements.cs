@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using FlaUI.Core.AutomationElements.Scrolling;
 using FlaUI.Core.Conditions;
-using FlaUI.Core.Definitions;
 
 namespace FlaUI.Core.AutomationElements.Infrastructure
 {
@@ -38,10 +37,6 @@ namespace FlaUI.Core.AutomationElements.Infrastructure
         }
 
         public string Name => Run(() => Model.Name(Target));
-
-        public string AutomationId => Run(() => Model.AutomationId(Target));
-
-        public ControlType ControlType => Run(() => Model.ControlType(Target));
 
         public bool IsEnabled => Run(() => Model.IsEnabled(Target));
 

@@ -122,29 +122,7 @@ namespace FlaUI.Core
 
         internal static ControlType ControlType(object target)
         {
-            switch (target)
-            {
-                case Form _: return Definitions.ControlType.Window;
-                case Button _: return Definitions.ControlType.Button;
-                case CheckBox _: return Definitions.ControlType.CheckBox;
-                case RadioButton _: return Definitions.ControlType.RadioButton;
-                case TextBoxBase _: return Definitions.ControlType.Edit;
-                case ComboBox _: return Definitions.ControlType.ComboBox;
-                case Label _: return Definitions.ControlType.Text;
-                case ListBox _: return Definitions.ControlType.List;
-                case TreeView _: return Definitions.ControlType.Tree;
-                case ProgressBar _: return Definitions.ControlType.ProgressBar;
-                case System.Windows.Forms.ScrollBar _: return Definitions.ControlType.ScrollBar;
-                case MenuStrip _: return Definitions.ControlType.MenuBar;
-                case StatusStrip _: return Definitions.ControlType.StatusBar;
-                case ToolStrip _: return Definitions.ControlType.ToolBar;
-                case ToolStripMenuItem _: return Definitions.ControlType.MenuItem;
-                case ToolStripItem _: return Definitions.ControlType.Text;
-                case TreeNode _: return Definitions.ControlType.TreeItem;
-                case ItemRef _: return Definitions.ControlType.ListItem;
-                case ScrollRef _: return Definitions.ControlType.ScrollBar;
-                default: return Definitions.ControlType.Pane;
-            }
+            return target is ComboBox ? Definitions.ControlType.ComboBox : Definitions.ControlType.Pane;
         }
 
         /// <summary>
