@@ -73,10 +73,9 @@ namespace Tests
         [Test]
         public void RunCopiesTheResultsAndMailsTheReport()
         {
-            var local = Path.Combine(folder, "local");
+            var local = NewLocal("local");
             Directory.CreateDirectory(Path.Combine(local, "older"));
             Directory.SetLastWriteTimeUtc(Path.Combine(local, "older"), new DateTime(2020, 1, 1));
-            Directory.CreateDirectory(Path.Combine(local, "newest"));
             var html = Path.Combine(folder, "report.html");
 
             Assert.AreEqual(0, Run(html, html, local));
