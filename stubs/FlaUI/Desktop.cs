@@ -29,6 +29,7 @@ namespace FlaUI.Core
                         .Where(f => !f.IsDisposed && f.Visible).ToList();
                     lock (order)
                     {
+                        foreach (var gone in order.Keys.Where(f => f.IsDisposed).ToList()) order.Remove(gone);
                         foreach (var form in forms.Where(f => !order.ContainsKey(f))) order[form] = ++counter;
                     }
                     foreach (var form in forms.Where(f => !f.InvokeRequired)) threads.GetValue(form, f => Thread.CurrentThread);
