@@ -177,7 +177,8 @@ namespace FlaUI.Core.Input
         private static void OnPointed(Action<Control, System.Drawing.Point> action)
         {
             var screen = new System.Drawing.Point((int)Position.X, (int)Position.Y);
-            foreach (var form in Desktop.Forms().OrderByDescending(f => f == Desktop.ActiveForm()))
+            var active = Desktop.ActiveForm();
+            foreach (var form in Desktop.Forms().OrderByDescending(f => f == active))
             {
                 if (!Desktop.Run(form, () => form.Bounds.Contains(screen))) continue;
                 Desktop.Act(form, () =>
