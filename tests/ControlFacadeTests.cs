@@ -145,6 +145,17 @@ namespace Tests
 
             Assert.AreEqual("Second", FWHandler.Window.FindDescendants("box").SelectSpecificId(1).Label.ElementName("name"));
             Assert.AreEqual("First", FWHandler.Label.ElementName("name"));
+            // By name, where no automation id matches.
+            Assert.AreEqual("Second", FWHandler.Window.FindChildrens("Second box").SelectSpecificId(0).Label.ElementName("name"));
+            Assert.AreEqual("First", FWHandler.Window.FindDescendants("First box").SelectSpecificId(0).Label.ElementName("name"));
+        }
+
+        [Test]
+        public void MenuItemOfTheAttachedWindowIsClicked()
+        {
+            var before = form.Read(() => form.CountClicks);
+            FWHandler.MenuItem.Click("Count");
+            Assert.AreEqual(before + 1, form.Read(() => form.CountClicks));
         }
 
         [Test]

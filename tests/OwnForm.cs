@@ -23,7 +23,9 @@ namespace Tests
         public readonly TreeView Tree = new TreeView { Name = "tree", Location = new Point(300, 70), Height = 80 };
         public readonly TreeView LongTree = new TreeView { Name = "longtree", Location = new Point(450, 70), Height = 80 };
         public readonly ProgressBar Progress = new ProgressBar { Name = "progress", Maximum = 5, Location = new Point(10, 160) };
+        public readonly ToolStripMenuItem Count = new ToolStripMenuItem("Count");
         public int OkClicks;
+        public int CountClicks;
         public int InnerClicks;
         public int InnerRightClicks;
 
@@ -33,6 +35,7 @@ namespace Tests
             StartPosition = FormStartPosition.Manual;
             Bounds = new Rectangle(50, 50, 650, 400);
             Ok.Click += (sender, e) => OkClicks++;
+            Count.Click += (sender, e) => CountClicks++;
             Inner.Click += (sender, e) => InnerClicks++;
             Inner.MouseClick += (sender, e) => InnerRightClicks += e.Button == MouseButtons.Right ? 1 : 0;
             Combo.Items.AddRange(new object[] { "Red", "Green", "Blue" });
@@ -48,6 +51,7 @@ namespace Tests
                 Check, Radio, new RadioButton { Name = "radio2", Text = "Two", Location = new Point(300, 10) },
                 Combo, Text1, new Label { Name = "label", Text = "Hello", Location = new Point(300, 40) },
                 List, LongList, Tree, LongTree, Progress, panel, Box("First", 150), Box("Second", 300),
+                new MenuStrip { Dock = DockStyle.Bottom, Items = { Count } },
             });
             AcceptButton = Ok;
             Shown += (sender, e) => Tree.ExpandAll();
@@ -55,7 +59,7 @@ namespace Tests
 
         private static Panel Box(string text, int x)
         {
-            var box = new Panel { Name = "box", Location = new Point(x, 200), Size = new Size(120, 40) };
+            var box = new Panel { Name = "box", AccessibleName = text + " box", Location = new Point(x, 200), Size = new Size(120, 40) };
             box.Controls.Add(new Label { Name = "name", Text = text });
             return box;
         }

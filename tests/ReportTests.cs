@@ -33,7 +33,7 @@ namespace Tests
         {
             var logger = new LoggerHandler(new HTMLProvider());
             logger.Safe_TC("TC_1", "passed", "1s", "", "", "");
-            logger.Safe_TC("TC_2", "failed", "2s", "Error", "Broken", "shot.jpg");
+            logger.Safe_TC("TC_2", "failed", "2s", "Error", "Expected <x> & y", "shot.jpg");
             logger.Save_TS("2026-01-01", "Notepad", "5668", "user", "3s", 1, 1, "fail");
             var report = Path.Combine(folder, "report.html");
             logger.Finalize(report);
@@ -42,6 +42,7 @@ namespace Tests
             StringAssert.StartsWith("<!DOCTYPE html>", html);
             StringAssert.Contains("<td>TC_1</td><td>passed</td>", html);
             StringAssert.Contains("<img src=\"shot.jpg\"", html);
+            StringAssert.Contains("<br>Expected &lt;x&gt; &amp; y</td>", html);
             StringAssert.Contains("COLOR:red", html);
             StringAssert.EndsWith("</table></body></html>", html.TrimEnd());
         }
@@ -72,6 +73,7 @@ namespace Tests
             var copy = Path.Combine(folder, "copy");
             Directory.CreateDirectory(Path.Combine(copy, "sub"));
             FileHandler.FileCopy(paths, Path.Combine(copy, "sub", "paths.txt"));
+            Assert.Throws<FileNotFoundException>(() => FileHandler.FileCopy(Path.Combine(folder, "missing.txt"), Path.Combine(copy, "missing.txt")));
             var zip = Path.Combine(folder, "copy.zip");
             ZipFile.CreateFromDirectory(copy, zip);
             var unzipped = Path.Combine(folder, "unzipped");
@@ -91,7 +93,11 @@ namespace Tests
         public void FileHelpersAnswerAMissingFileWithoutThrowing()
         {
             var missing = Path.Combine(folder, "missing.txt");
-            Assert.AreEqual("Error: Wrong, or non existing path to .txt file", FileHandler.ReadSpecificText(missing, 0));
+            FileHandler.WriteTo(Path.Combine(folder, "paths.txt"), "app\nproject");
+            FileHandler.ReadAppPath(Path.Combine(folder, "paths.txt"));
+            Assert.IsNull(FileHandler.ReadAppPath(missing));
+            Assert.IsNull(FileHandler.ReadProjectPath(missing));
+            Assert.IsNull(FileHandler.ReadSpecificText(missing, 0));
             CollectionAssert.IsEmpty(FileHandler.ReadSpecificText(missing, "x"));
             Assert.IsNull(FileHandler.ReadFirstLine(missing));
             Assert.IsNull(FileHandler.ReadLastLine(missing));

@@ -17,14 +17,15 @@ namespace FWHandler
 
 
         /// <summary>
-        /// Returns the first line of the file. If the file is missing, only a console message is
-        /// written, and lines keeps the content from an earlier read or stays null.
+        /// Returns the first line of the file. If the file is missing, a console message is written
+        /// and null is returned.
         /// </summary>
         public static string ReadAppPath(string cesta)
         {
             if (!ReadAllFile(cesta))
             {
                 Console.WriteLine("Error, file not found !");
+                return null;
             }
 
             return lines[0];
@@ -35,13 +36,14 @@ namespace FWHandler
 
 
         /// <summary>
-        /// Returns the second line, so the file must have at least two lines.
+        /// Returns the second line, so the file must have at least two lines; null if it is missing.
         /// </summary>
         public static string ReadProjectPath(string cesta)
         {
             if (!ReadAllFile(cesta))
             {
                 Console.WriteLine("Error, file not found !");
+                return null;
             }
 
             return lines[1];
@@ -77,9 +79,8 @@ namespace FWHandler
             // Only empty strings are rejected; a null path is not caught by this check.
             if (pathWhat != "" && pathWhere != "")
             {
-                // The archive is opened in Update mode even though it is only extracted, so the
-                // zip file must be writable.
-                using (ZipArchive archive = ZipFile.Open(pathWhat, ZipArchiveMode.Update))
+                // The archive is only read, so a read-only zip file can be extracted too.
+                using (ZipArchive archive = ZipFile.Open(pathWhat, ZipArchiveMode.Read))
                 {
                 
                         // Extraction throws if a file it is about to write already exists in the
@@ -99,7 +100,7 @@ namespace FWHandler
 
         /// <summary>
         /// row is zero-based; for example, row 2 returns the third line. First() throws if the file
-        /// has no more than row lines.
+        /// has no more than row lines; a missing file gives null.
         /// </summary>
         public static string ReadSpecificText(string path, int row)
         {
@@ -110,7 +111,8 @@ namespace FWHandler
             }
             else
             {
-                return "Error: Wrong, or non existing path to .txt file"; 
+                Debug.Write("Error: Wrong, or non existing path to .txt file");
+                return null;
             }
         }
 
@@ -173,8 +175,8 @@ namespace FWHandler
                 try
                     {
 
-                    // Overwrites the destination; IO errors are only written to debug output, so
-                    // the caller is never told about a failed copy.
+                    // Overwrites the destination; an IO error is written to debug output and then
+                    // passed on to the caller.
                     if (sourcePath != "" && destinationPath != "")
                     {
                         File.Copy(sourcePath, destinationPath, true);
@@ -183,6 +185,7 @@ namespace FWHandler
                 catch (IOException iox)
                 {
                     Debug.Write(iox);
+                    throw;
                 }
             }
 

@@ -61,25 +61,25 @@ namespace FWHandler
 
 
         /// <summary>
-        /// Launches the program at the given path and waits, retrying for timing milliseconds,
-        /// until its main window can be read. The window is stored for the menu lookups.
+        /// Launches the program at the given path once and waits, retrying for timing
+        /// milliseconds, until its main window can be read. The window is stored for the menu
+        /// lookups.
         /// </summary>
         public void AppInicialize(string wayToApp, int timing = 0)
         {
             // A fresh automation object is created on each launch or attach; later lookups use
             // whichever was created last.
             automation = new UIA2Automation();
+            app = Application.Launch(wayToApp);
             Retry.WhileException(() =>
             {
-                app = Application.Launch(wayToApp);
                 window = app.GetMainWindow(automation);
             }, TimeSpan.FromMilliseconds(timing));
         }
 
         /// <summary>
         /// Attaches to a running process by the name given and retries until it shows a main
-        /// window. The window is only checked, not stored, so menu lookups keep using the stored
-        /// window.
+        /// window, which is stored for the menu lookups, as on launch.
         /// </summary>
         public void AttachNewWindow(string newApp, int timing = 0)
         {
@@ -87,7 +87,7 @@ namespace FWHandler
             Retry.WhileException(() =>
             {
                 app = Application.Attach(newApp);
-                var window = app.GetMainWindow(automation);
+                window = app.GetMainWindow(automation);
                 if (window == null)
                 {
                     throw new Exception();
@@ -117,7 +117,7 @@ namespace FWHandler
                 // When no title matches, correctProcess stays null and the attach throws, so the
                 // retry keeps polling for the window to appear.
                 app = Application.Attach(correctProcess);
-                var window = app.GetMainWindow(automation);
+                window = app.GetMainWindow(automation);
                 if (window == null)
                 {
                     throw new Exception();
@@ -136,7 +136,7 @@ namespace FWHandler
             {
                 Process process = Process.GetCurrentProcess();
                 app = Application.Attach(process);
-                var window = app.GetMainWindow(automation);
+                window = app.GetMainWindow(automation);
                 if (window == null)
                 {
                     throw new Exception();
@@ -299,7 +299,7 @@ namespace FWHandler
 
         /// <summary>
         /// Collects the direct children matching the automation id, or matching the name if the id
-        /// query gives null, into elementArrayGeneral for SelectSpecificId or TextBoxFindBy(int).
+        /// query finds none, into elementArrayGeneral for SelectSpecificId or TextBoxFindBy(int).
         /// The current scope is used once and cleared before the search.
         /// </summary>
         public void FindAllChildrenBy(string name, int repeatingTime = 0)
@@ -312,12 +312,12 @@ namespace FWHandler
 
                 elementArrayGeneral = parent.FindAllChildren(cf => cf.ByAutomationId(name));
 
-                if (elementArrayGeneral == null)
+                if (elementArrayGeneral.Length == 0)
                 {
                     elementArrayGeneral = parent.FindAllChildren(cf => cf.ByName(name));
                 }
 
-                if (elementArrayGeneral == null) throw new ElementNotFoundException(
+                if (elementArrayGeneral.Length == 0) throw new ElementNotFoundException(
                         ExceptionMessagesProvider.CreateMessage(name));
             }, TimeSpan.FromMilliseconds(repeatingTime));
         }
@@ -336,12 +336,12 @@ namespace FWHandler
 
                 elementArrayGeneral = parent.FindAllDescendants(cf => cf.ByAutomationId(name));
 
-                if (elementArrayGeneral == null)
+                if (elementArrayGeneral.Length == 0)
                 {
                     elementArrayGeneral = parent.FindAllDescendants(cf => cf.ByName(name));
                 }
 
-                if (elementArrayGeneral == null) throw new ElementNotFoundException(
+                if (elementArrayGeneral.Length == 0) throw new ElementNotFoundException(
                     ExceptionMessagesProvider.CreateMessage(name));
             }, TimeSpan.FromMilliseconds(repeatingTime));
         }
@@ -403,8 +403,8 @@ namespace FWHandler
 
         /// <summary>
         /// The return is false when the search ends in a NullReferenceException or in the retry
-        /// timeout, which is recognized by its exact message text. A change to that message in the
-        /// retry helper would stop the match.
+        /// timeout, which is recognized by its exact message text; any other exception is passed
+        /// on. A change to that message in the retry helper would stop the match.
         /// </summary>
         public bool ElementExist(string value, int repeatingTime = 0)
         {
@@ -426,6 +426,8 @@ namespace FWHandler
                 {
                     return false;
                 }
+
+                throw;
             }
 
             return true;
@@ -491,13 +493,14 @@ namespace FWHandler
             lookedElement = null;
             Retry.WhileException(() =>
             {
-                menuItem = window.FindFirstDescendant(cf => cf.ByName(menuItemName))?.AsMenuItem();
+                menuItem = window?.FindFirstDescendant(cf => cf.ByName(menuItemName))?.AsMenuItem();
                 if (menuItem == null)
-                    menuItem = window.FindFirstDescendant(cf => cf.ByAutomationId(menuItemName))?.AsMenuItem();
+                    menuItem = window?.FindFirstDescendant(cf => cf.ByAutomationId(menuItemName))?.AsMenuItem();
                 if (menuItem == null)
                 {
                     // Refreshing the window before throwing lets the next retry search a newly
-                    // shown main window, for example after a dialog replaced it.
+                    // shown main window, for example after a dialog replaced it or when none was
+                    // shown yet.
                     window = app.GetMainWindow(automation);
                     throw new ElementNotFoundException(ExceptionMessagesProvider.CreateMessage(menuItemName));
                 }
@@ -704,6 +707,8 @@ namespace FWHandler
                 {
                     return false;
                 }
+
+                throw;
             }
 
             return true;
@@ -815,6 +820,8 @@ namespace FWHandler
                 {
                     return false;
                 }
+
+                throw;
             }
 
             return true;
@@ -975,6 +982,8 @@ namespace FWHandler
                 {
                     return false;
                 }
+
+                throw;
             }
 
             return true;
@@ -1048,6 +1057,8 @@ namespace FWHandler
                 {
                     return false;
                 }
+
+                throw;
             }
 
             return true;
@@ -1193,6 +1204,8 @@ namespace FWHandler
                 {
                     return false;
                 }
+
+                throw;
             }
 
             return true;
@@ -1300,6 +1313,8 @@ namespace FWHandler
                 {
                     return false;
                 }
+
+                throw;
             }
 
             return true;
@@ -1413,6 +1428,8 @@ namespace FWHandler
                 {
                     return false;
                 }
+
+                throw;
             }
 
             return true;
@@ -1487,6 +1504,8 @@ namespace FWHandler
                 {
                     return false;
                 }
+
+                throw;
             }
 
             return true;
@@ -1559,9 +1578,7 @@ namespace FWHandler
                 }
                 catch (Exception e2)
                 {
-                    // Only written to the debug output; the method then goes on without a
-                    // container.
-                    Debug.Write("Error: Before Finding ScrollBar, you must find tree or list, in which scrollbar is nested !");
+                    throw new ElementNotFoundException("Error: Before Finding ScrollBar, you must find tree or list, in which scrollbar is nested !");
                 }
             }
             verticalScrollBar = automationElements[id].AsVerticalScrollBar();
@@ -1588,8 +1605,10 @@ namespace FWHandler
         /// </summary>
         public void CaptureScreenshot(string location)
         {
-            var image = Capture.Screen();
-            image.ToFile(location);
+            using (var image = Capture.Screen())
+            {
+                image.ToFile(location);
+            }
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using System.Net;
 using System.Text;
 
 namespace FWHandler
@@ -163,15 +164,16 @@ namespace FWHandler
             }
 
             // The builder is shared, so the returned row is overwritten by the next call unless
-            // the caller has appended it somewhere first.
+            // the caller has appended it somewhere first. The texts are encoded, so markup in an
+            // error message shows as text.
             HTMLbody_Table2_tr.Clear();
             HTMLbody_Table2_tr.Append(
                             "<tr>" +
-                                    "<td>" + TCName + "</td>" +
-                                    "<td>" + Status + "</td>" +
-                                    "<td>" + Duration + "</td>" +
-                                    "<td>" + Error + "</td>" +
-                                    "<td>" + Picture + "<br>" + ErrorMesage + "</td>" +
+                                    "<td>" + WebUtility.HtmlEncode(TCName) + "</td>" +
+                                    "<td>" + WebUtility.HtmlEncode(Status) + "</td>" +
+                                    "<td>" + WebUtility.HtmlEncode(Duration) + "</td>" +
+                                    "<td>" + WebUtility.HtmlEncode(Error) + "</td>" +
+                                    "<td>" + Picture + "<br>" + WebUtility.HtmlEncode(ErrorMesage) + "</td>" +
                             "</tr>");
 
             return HTMLbody_Table2_tr;

@@ -15,8 +15,8 @@ namespace FWHandler
         #endregion
 
         /// <summary>
-        /// The id overloads take an int before repeatingTime, so Click(value, 5) binds to this
-        /// overload, not to repeatingTime.
+        /// The id overloads take an int before repeatingTime and need both ints: Click(value, 5)
+        /// binds to the overload below, with 5 as repeatingTime.
         /// </summary>
         public ListItemHandler Click(string value, int id, int repeatingTime = 0)
         { controller.ListClickBy(value, id, repeatingTime);return new ListItemHandler(controller); }
@@ -25,7 +25,7 @@ namespace FWHandler
         { controller.ListDoubleClickBy(value, id, repeatingTime); return new ListItemHandler(controller); }
 
         /// <summary>
-        /// Reached only with a lone string, or with a named repeatingTime argument.
+        /// Reached with a lone string, or with one int, which is repeatingTime.
         /// </summary>
         public ListItemHandler Click(string value, int repeatingTime = 0)
         { controller.ListItemClickBy(value,repeatingTime); return new ListItemHandler(controller); }
@@ -34,7 +34,7 @@ namespace FWHandler
         public bool ListItemExist(string value, int repeatingTime = 0)
         { if (controller.ListItemExist(value,repeatingTime)) { return true; } else return false; }
         /// <summary>
-        /// An int second argument picks this overload over the one without an id.
+        /// Needs both ints; with one int the overload without an id is picked.
         /// </summary>
         public bool ListItemExist(string value, int id, int repeatingTime = 0)
         { if (controller.ListItemExist(value, id, repeatingTime)) { return true; } else return false; }

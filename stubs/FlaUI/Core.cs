@@ -165,7 +165,7 @@ namespace FlaUI.Core
         }
     }
 
-    public class CaptureImage
+    public class CaptureImage : IDisposable
     {
         private readonly Bitmap bitmap;
 
@@ -185,6 +185,11 @@ namespace FlaUI.Core
                 : extension == ".gif" ? ImageFormat.Gif
                 : ImageFormat.Png;
             bitmap.Save(path, format);
+        }
+
+        public void Dispose()
+        {
+            bitmap.Dispose();
         }
     }
 }

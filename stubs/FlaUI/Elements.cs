@@ -56,7 +56,7 @@ namespace FlaUI.Core.AutomationElements.Infrastructure
         public AutomationElement[] FindAllChildren(Func<ConditionFactory, ConditionBase> condition)
         {
             var match = condition(new ConditionFactory());
-            return Run(() => OrNull(Model.Children(Target).Select(Wrap).Where(match.Matches)));
+            return Run(() => Model.Children(Target).Select(Wrap).Where(match.Matches).ToArray());
         }
 
         public AutomationElement[] FindAllDescendants()
@@ -67,13 +67,7 @@ namespace FlaUI.Core.AutomationElements.Infrastructure
         public AutomationElement[] FindAllDescendants(Func<ConditionFactory, ConditionBase> condition)
         {
             var match = condition(new ConditionFactory());
-            return Run(() => OrNull(Descendants(Target).Where(match.Matches)));
-        }
-
-        private static AutomationElement[] OrNull(IEnumerable<AutomationElement> elements)
-        {
-            var found = elements.ToArray();
-            return found.Length == 0 ? null : found;
+            return Run(() => Descendants(Target).Where(match.Matches).ToArray());
         }
 
         private static IEnumerable<AutomationElement> Descendants(object target)

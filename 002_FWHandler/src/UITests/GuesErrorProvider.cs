@@ -28,7 +28,7 @@ namespace UITests
         "!bError:b! After Clicking on control, app didnt exit, or multiple apps are started! !br ,";
 
         public static string MenuItemShouldNotBePresentError { get; } =
-       "!bError:</b> Control should not exist at the moment !br ,";
+       "!bError:b! Control should not exist at the moment !br ,";
 
         public static string CorrectNewWindowError { get; } =
         "!bError:b! After clicking on control, correct" +
@@ -95,6 +95,6 @@ namespace UITests
         "!bError:b!Tree item, that you are trying to find, dont exists ! !br";
 
         public static string ButtonExistError { get; } =
-        "!bError:b! Button, that you are trying to find, dont exists ! <br>";
+        "!bError:b! Button, that you are trying to find, dont exists ! !br";
     }
 }
