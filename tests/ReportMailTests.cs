@@ -77,10 +77,15 @@ namespace Tests
             Directory.CreateDirectory(Path.Combine(local, "older"));
             Directory.SetLastWriteTimeUtc(Path.Combine(local, "older"), new DateTime(2020, 1, 1));
             var html = Path.Combine(folder, "report.html");
+            // A screenshot below the results, and a result file of an earlier run in the target.
+            Directory.CreateDirectory(Path.Combine(folder, "results", "shots"));
+            File.WriteAllText(Path.Combine(folder, "results", "shots", "TC_002.jpg"), "picture");
+            File.WriteAllText(Path.Combine(local, "newest", "TestResult.xml"), "earlier");
 
             Assert.AreEqual(0, Run(html, html, local));
 
-            FileAssert.Exists(Path.Combine(local, "newest", "TestResult.xml"));
+            FileAssert.AreEqual(Path.Combine(folder, "results", "TestResult.xml"), Path.Combine(local, "newest", "TestResult.xml"));
+            FileAssert.Exists(Path.Combine(local, "newest", "shots", "TC_002.jpg"));
             var mail = smtp.NextMail();
             StringAssert.Contains("Subject: Devtools Automation Test Report", mail);
             StringAssert.Contains("<td>TC_002</td><td>Failed</td><td>1.0</td><td><b>Error:</b> text differs <br/></td>", mail);
@@ -104,7 +109,27 @@ namespace Tests
         }
 
         [Test]
-        public void EmailMessageMailsTheFailureWhereTheShareCannotBeReached()
+        public void EmailMessageMailsTheFailureOrCopiesAndMailsTheReport()
+        {
+            RunEmailMessage();
+            var mail = smtp.NextMail();
+            StringAssert.Contains("Subject: ! Devtools Automation Test Report Failed", mail);
+            StringAssert.Contains("qa.lead@company.example", mail);
+            StringAssert.Contains("DirectoryNotFoundException", mail);
+
+            // Without MONO_IOMAP the program's Windows paths are names in the working folder.
+            var share = @"\\buildshare.example\UITests\Devtools\Test_Results\";
+            var result = @"C:\_UITest\Result\";
+            Directory.CreateDirectory(Path.Combine(folder, share, "run1"));
+            Directory.CreateDirectory(Path.Combine(folder, result, "shots"));
+            File.WriteAllText(Path.Combine(folder, result + "TestResult.html"), "<p>report</p>");
+            File.WriteAllText(Path.Combine(folder, result, "shots", "TC_002.jpg"), "picture");
+            RunEmailMessage();
+            StringAssert.Contains("Subject: Devtools Automation Test Report", smtp.NextMail());
+            FileAssert.Exists(Path.Combine(folder, share + "run1", "shots", "TC_002.jpg"));
+        }
+
+        private void RunEmailMessage()
         {
             var main = Assembly.Load("EmailMessage").GetType("EmailMessage.Email").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
             var working = Environment.CurrentDirectory;
@@ -117,10 +142,6 @@ namespace Tests
             {
                 Environment.CurrentDirectory = working;
             }
-            var mail = smtp.NextMail();
-            StringAssert.Contains("Subject: ! Devtools Automation Test Report Failed", mail);
-            StringAssert.Contains("qa.lead@company.example", mail);
-            StringAssert.Contains("DirectoryNotFoundException", mail);
         }
 
         private string NewLocal(string name)
@@ -135,8 +156,8 @@ namespace Tests
             return Program.Main(new[]
             {
                 "-InputXml", Path.Combine(folder, "results", "TestResult.xml"), "-OutputHtml", html,
-                "-ResultDir", Path.Combine(folder, "results") + Path.DirectorySeparatorChar,
-                "-LocalPath", local + Path.DirectorySeparatorChar, "-PathToHtmlResultLocal", mailedHtml,
+                "-ResultDir", Path.Combine(folder, "results"),
+                "-LocalPath", local, "-PathToHtmlResultLocal", mailedHtml,
                 "-MailPath", "127.0.0.1", "-MailFrom", "automat@localhost",
             });
         }

@@ -24,10 +24,11 @@ namespace EmailMessage
                 string copyPath = scrDir + directoryInfo.Name;
                 foreach (string dirPath in Directory.GetFiles(sourcePath, "*", SearchOption.AllDirectories))
                 {
-                    // Subpaths under the result folder are kept, but File.Copy does not create
-                    // missing subfolders and throws if the target file already exists; either case
-                    // aborts before any report mail is sent.
-                    File.Copy(dirPath, Path.Combine(copyPath, dirPath.Substring(sourcePath.Length)));
+                    // Subpaths under the result folder are kept: missing subfolders are created and
+                    // a file of the same name is overwritten.
+                    string target = Path.Combine(copyPath, dirPath.Substring(sourcePath.Length).TrimStart(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar));
+                    new FileInfo(target).Directory.Create();
+                    File.Copy(dirPath, target, true);
                 }
 
                 // An existing but empty report is treated as a test run that never started, not as

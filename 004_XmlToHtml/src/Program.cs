@@ -67,10 +67,12 @@ namespace XmlToHtml
                 string destinationPath = soucePath + @"\" + releaseRemoveBuildNumber;
                 foreach (string pathResult in Directory.GetFiles(resultDir, "*", SearchOption.AllDirectories))
                 {
-                    // The file keeps its path below the result folder; File.Copy throws if the
-                    // target directory is missing or the file already exists.
-                    string pathDestination = Path.Combine(destinationPath, pathResult.Substring(resultDir.Length));
-                    File.Copy(pathResult, pathDestination);
+                    // The file keeps its path below the result folder, with or without a trailing
+                    // separator on ResultDir; missing subfolders are created and a file of the same
+                    // name is overwritten.
+                    string pathDestination = Path.Combine(destinationPath, pathResult.Substring(resultDir.Length).TrimStart(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar));
+                    new FileInfo(pathDestination).Directory.Create();
+                    File.Copy(pathResult, pathDestination, true);
                 }
             }
             //Else this will copy package to build server for testing automation ##ONLY##
@@ -80,14 +82,13 @@ namespace XmlToHtml
                 string outputResultDir = ResultDir;
                 //Debug directory for latest build results
                 DirectoryInfo info = new DirectoryInfo(localPath).GetDirectories("*", SearchOption.TopDirectoryOnly).OrderByDescending(d => d.LastWriteTimeUtc).First();
-                // The folder name is appended directly, so LocalPath needs a trailing separator to
-                // form a valid path.
-                string copyLocalPath = localPath + info.Name;
+                string copyLocalPath = Path.Combine(localPath, info.Name);
                 foreach (string pathResult in Directory.GetFiles(outputResultDir, "*", SearchOption.AllDirectories))
                 {
                     // As on the server branch, the file keeps its path below the result folder.
-                    string pathDestination = Path.Combine(copyLocalPath, pathResult.Substring(outputResultDir.Length));
-                    File.Copy(pathResult, pathDestination);
+                    string pathDestination = Path.Combine(copyLocalPath, pathResult.Substring(outputResultDir.Length).TrimStart(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar));
+                    new FileInfo(pathDestination).Directory.Create();
+                    File.Copy(pathResult, pathDestination, true);
                 }
             }
 
