@@ -27,8 +27,9 @@ namespace UITests
             FWHandler.MenuItem.Click("Zobrazení").Click("Stavový řádek");
 
             // Passes only if the status bar was hidden before this click, because the menu item
-            // toggles it.
+            // toggles it; the second click hides it again for the next run.
             Assert.IsTrue(FWHandler.Window.ElementExists("Stavový řádek"), GuesErrorProvider.ElementExistError);
+            FWHandler.MenuItem.Click("Zobrazení").Click("Stavový řádek");
         }
 
         /// <summary>

@@ -97,6 +97,7 @@ namespace UITests
         public void TC_004_006_Settings_GenerateTime_Check()
         {
             InitUiTest();
+            FWHandler.TextBox.Find("15").Text = "";
             FWHandler.MenuItem.Click("Úpravy").Click("Čas a datum");
 
             string value = FWHandler.TextBox.Find("15").Text;
@@ -105,9 +106,8 @@ namespace UITests
             string[] valueParts = value.Split(' ');
             // Despite its name, valueParts[1] is compared with the date.
             string time = valueParts[1];
-            // Takes the first two characters of the first part as the hour, so a one-digit hour
-            // such as "9:05" gives "9:" and the check fails.
-            string hours = valueParts[0].Substring(0, 2);
+            // Takes the first part up to the colon as the hour, so "9:05" gives "9".
+            string hours = valueParts[0].Split(':')[0];
 
             // The format string's '/' is replaced by the current culture's date separator, so with
             // the Czech culture 3 March 2024 becomes "03.03.2024".

@@ -249,8 +249,8 @@ namespace UITests
 
 		/// <summary>
 		/// Changes the site from the menu, checks the wrong-site message, then puts the site back.
-		/// The menu item is then labelled "Site: Sylenia", and removing four characters and
-		/// pressing Enter must restore the site the other tests rely on.
+		/// The menu item is then labelled "Site: Sylenia", and typing "-test" back and pressing
+		/// Enter restores the site the other tests rely on.
 		/// </summary>
 		[Test]
 		public void TC_004_012_AddProjectWithSourcePathByWritingToTextBoxChoosingWrongSite_ExpectedMessageBoxFailedReport()
@@ -278,9 +278,9 @@ namespace UITests
 			// The site restore must wait until the long operation form has gone.
 			WaitUntilActiveIsFinished("LongOperationForm");
 			MenuItem.Click("Site: Sylenia", waitStandart);
-			for (int i = 0; i < 4; i++)
+			foreach (char c in "-test")
 			{
-				Input.KeyBoardSpecialType(EnumProviderPressSpecialKeys.Backspace);
+				Input.KeyBoardType(c);
 			}
 			Input.KeyBoardSpecialType(EnumProviderPressSpecialKeys.Enter);
 

@@ -74,9 +74,9 @@ namespace UITests
 
 			TC_006_000_Dummy();
 			MenuItem.Invoke("Tools", 0).Invoke("Explore Log Folder", 0);
-			// The first file name is enough, because the folder was emptied at fixture setup and
-			// only this run writes there.
-			string fileName = FileHandler.FirstFileName(@"C:\Logs");
+			// The newest file is this test's log; the folder, emptied once at fixture setup, also
+			// holds the logs of the tests before.
+			string fileName = System.IO.Path.GetFileName(FileHandler.OpenLastCreatedFile(@"C:\Logs"));
 			StringAssert.Contains(ValueProvider.ExploreLogFolder_ConstructionProject, fileName, GuesErrorProvider.CompareTwoValuesFileError);
 			App.SetForeground();
 

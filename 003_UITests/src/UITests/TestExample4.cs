@@ -527,8 +527,10 @@ namespace UITests
             Assert.IsTrue(actualCommand.ToString().Contains(ValueProvider.Synchronize_UseRTC), GuesErrorProvider.StringNotContainsError);
             Assert.IsTrue(actualCommand.ToString().Contains(ValueProvider.Synchronize_UseRTC_AutoCheckin), GuesErrorProvider.StringNotContainsError);
 
-            // Clean project binaries and Synchronize binaries are not clicked again in this
-            // restore.
+            // Clean project binaries and Synchronize binaries are restored before the scroll, as
+            // they were set.
+            CheckBox.Click("Clean project binaries", 0)
+                    .Click("Synchronize binaries", 0);
             Input.MouseScroll(-1);
             Window.Find("Synchronize", 0).CheckBox.Click("checkBoxDebug64", 0);
             CheckBox.Click("Synchronize intermediates", 0)

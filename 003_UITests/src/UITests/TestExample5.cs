@@ -127,14 +127,14 @@ namespace UITests
             WaitUntilFinish("statusBar", "Action", "started");
             WaitUntilActiveIsFinished("LongOperationForm");
             // This test reverses the order of the other tests. The second "Execute: " line is
-            // checked first, and the first log line is the fallback. Index 1 again needs at least
-            // two matching lines.
+            // checked first, and the first log line is the fallback, also when there is no
+            // second such line.
             var logFile = FileHandler.ReadSpecificText(FileHandler.OpenLastCreatedFile("C:\\Logs"), "Execute: ");
-            if (!logFile[1].ToString().Contains(BuildConfiguration2))
+            if (logFile.Count < 2 || !logFile[1].ToString().Contains(BuildConfiguration2))
             {
                 issueFlag = true;
             }
-            if (!logFile[1].ToString().Contains(Build_CleanProjectBinaries))
+            if (logFile.Count < 2 || !logFile[1].ToString().Contains(Build_CleanProjectBinaries))
             {
                 issueFlag = true;
             }
@@ -201,11 +201,11 @@ namespace UITests
             WaitUntilFinish("statusBar", "Action", "started");
             WaitUntilActiveIsFinished("LongOperationForm");
             List<string> Scopeoption = FileHandler.ReadSpecificText(FileHandler.OpenLastCreatedFile("C:\\Logs"), "Execute: ");
-            if (!Scopeoption[1].ToString().Contains(BuildConfiguration2))
+            if (Scopeoption.Count < 2 || !Scopeoption[1].ToString().Contains(BuildConfiguration2))
             {
                 issueFlag = true;
             }
-            if (!Scopeoption[1].ToString().Contains(Build_CleanProjectBinaries))
+            if (Scopeoption.Count < 2 || !Scopeoption[1].ToString().Contains(Build_CleanProjectBinaries))
             {
                 issueFlag = true;
             }
@@ -216,8 +216,9 @@ namespace UITests
             }
             Window.Find("Build", waitStandart).Button.Click("Debug64", 0);
             ComboBox.Click("Scope", 0);
-            // The loop runs twice (i = 0 and 1), pressing Up two times before Enter.
-            for (int i=0; i<= 2-1; i++)
+            // Space toggles the entry back, then Up is pressed as often as Down was, before Enter.
+            Input.KeyBoardSpecialType(EnumProviderPressSpecialKeys.Space);
+            for (int i = 0; i < NUMBEROFARROWDOWN; i++)
             {
                 Input.KeyBoardSpecialType(EnumProviderPressSpecialKeys.ArrowUp);
             }
