@@ -458,9 +458,7 @@ namespace FWHandler
             FindElementBy(value, repeatingTime);
             var element = lookedElement;
             lookedElement = null;
-            var element2 = element;
-            lookedElement = null;
-            return element2.Name;
+            return element.Name;
         }
 
         public string GetElementName(string value, int id, int repeatingTime = 0)
@@ -489,7 +487,6 @@ namespace FWHandler
         private MenuItem MenuItemFindByName(string menuItemName, int repeatingTime = 0)
         {
             MenuItem menuItem = null;
-            var element = lookedElement;
             lookedElement = null;
             Retry.WhileException(() =>
             {
@@ -540,7 +537,7 @@ namespace FWHandler
         {
             try
             {
-                var menuItem = MenuItemFindByName(menuItemid, repeatingTime);
+                MenuItemFindByName(menuItemid, repeatingTime);
             }
             catch (Exception ex)
             {
@@ -694,7 +691,7 @@ namespace FWHandler
         {
             try
             {
-                var button = ButtonFindBy(value, repeatingTime);
+                ButtonFindBy(value, repeatingTime);
             }
             catch (Exception e)
             {
@@ -807,7 +804,7 @@ namespace FWHandler
         {
             try
             {
-                var checkBox = CheckBoxFindBy(name, repeatingTime);
+                CheckBoxFindBy(name, repeatingTime);
             }
             catch (Exception e)
             {
@@ -911,8 +908,7 @@ namespace FWHandler
         /// </summary>
         public void TextBoxFind(string value, int repeatingTime = 0)
         {
-            var textBox = TextBoxFindBy(value, repeatingTime);
-            textBoxGeneral = textBox;
+            textBoxGeneral = TextBoxFindBy(value, repeatingTime);
         }
 
         /// <summary>
@@ -969,7 +965,7 @@ namespace FWHandler
         {
             try
             {
-                var textBox = TextBoxFindBy(name, repeatingTime);
+                TextBoxFindBy(name, repeatingTime);
             }
             catch (Exception e)
             {
@@ -1044,7 +1040,7 @@ namespace FWHandler
         {
             try
             {
-                var radioButton = RadioButtonFindBy(value, repeatingTime);
+                RadioButtonFindBy(value, repeatingTime);
             }
             catch (Exception e)
             {
@@ -1191,7 +1187,7 @@ namespace FWHandler
         {
             try
             {
-                var combobox = ComboBoxFindBy(value, repeatingTime);
+                ComboBoxFindBy(value, repeatingTime);
             }
             catch (Exception e)
             {
@@ -1280,7 +1276,7 @@ namespace FWHandler
 
         public void TreeFindBy(string value, int repeatingTime = 0)
         {
-            var tree = TreeFind(value, repeatingTime);
+            TreeFind(value, repeatingTime);
         }
 
         /// <summary>
@@ -1300,7 +1296,7 @@ namespace FWHandler
         {
             try
             {
-                var treeItem = TreeItemFindBy(value, repeatingTime);
+                TreeItemFindBy(value, repeatingTime);
             }
             catch (Exception e)
             {
@@ -1415,7 +1411,7 @@ namespace FWHandler
         {
             try
             {
-                var list = ListFindBy(value, repeatingTime);
+                ListFindBy(value, repeatingTime);
             }
             catch (Exception e)
             {
@@ -1491,7 +1487,7 @@ namespace FWHandler
         {
             try
             {
-                var label = LabelFindBy(value, repeatingTime);
+                LabelFindBy(value, repeatingTime);
             }
             catch (Exception e)
             {
@@ -1570,13 +1566,13 @@ namespace FWHandler
                 // With no stored tree this throws, and the list is used instead.
                 automationElements = tree.FindAllChildren();
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 try
                 {
                     automationElements = listBox.FindAllChildren();
                 }
-                catch (Exception e2)
+                catch (Exception)
                 {
                     throw new ElementNotFoundException("Error: Before Finding ScrollBar, you must find tree or list, in which scrollbar is nested !");
                 }
