@@ -22,13 +22,13 @@ namespace EmailMessage
                 string sourcePath = @"C:\_UITest\Result\";
                 // The share root plus the newest folder's name.
                 string copyPath = scrDir + directoryInfo.Name;
-                foreach (string dirPath in Directory.GetFiles(sourcePath, "*", SearchOption.AllDirectories))
+                foreach (string filePath in Directory.GetFiles(sourcePath, "*", SearchOption.AllDirectories))
                 {
                     // Subpaths under the result folder are kept: missing subfolders are created and
                     // a file of the same name is overwritten.
-                    string target = Path.Combine(copyPath, dirPath.Substring(sourcePath.Length).TrimStart(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar));
+                    string target = Path.Combine(copyPath, filePath.Substring(sourcePath.Length).TrimStart(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar));
                     new FileInfo(target).Directory.Create();
-                    File.Copy(dirPath, target, true);
+                    File.Copy(filePath, target, true);
                 }
 
                 // An existing but empty report is treated as a test run that never started, not as
@@ -57,8 +57,7 @@ namespace EmailMessage
                     mail.To.Add("qa.lead@company.example, qa.tester@company.example");
                     mail.Subject = "Devtools Automation Test Report";
                     mail.IsBodyHtml = true;
-                    string html = htmltext;
-                    mail.Body = html;
+                    mail.Body = htmltext;
                     SmtpServer.Port = 25;
                     SmtpServer.Send(mail);
                 }

@@ -62,9 +62,8 @@ namespace XmlToHtml
                 FileVersionInfo release = FileVersionInfo.GetVersionInfo(FileVersion);
                 //Removing build nubmer from version -> 5.6.1111.33333
                 string releaseRemoveBuildNumber = release.ProductVersion.Split(' ')[0];
-                string soucePath = ServerPath;
                 string resultDir = ResultDir;
-                string destinationPath = soucePath + @"\" + releaseRemoveBuildNumber;
+                string destinationPath = ServerPath + @"\" + releaseRemoveBuildNumber;
                 foreach (string pathResult in Directory.GetFiles(resultDir, "*", SearchOption.AllDirectories))
                 {
                     // The file keeps its path below the result folder, with or without a trailing
@@ -131,7 +130,7 @@ namespace XmlToHtml
                 else
                 {
                     MailMessage validResultMail = new MailMessage();
-                    SmtpClient smtpExceptionHost = new SmtpClient(MailPath);
+                    SmtpClient smtpResultHost = new SmtpClient(MailPath);
                     validResultMail.From = new MailAddress(MailFrom);
                     // Only these two spellings count as failure; any other casing is treated as
                     // passed.
@@ -152,10 +151,9 @@ namespace XmlToHtml
                     }
                     validResultMail.Subject = "Devtools Automation Test Report";
                     validResultMail.IsBodyHtml = true;
-                    var displayResult = htmlResultFile;
-                    validResultMail.Body = displayResult;
-                    smtpExceptionHost.Port = 25;
-                    smtpExceptionHost.Send(validResultMail);
+                    validResultMail.Body = htmlResultFile;
+                    smtpResultHost.Port = 25;
+                    smtpResultHost.Send(validResultMail);
                 }
             }
             //Just console write, for shearching issues in log, if email server sends mail but the email will be empty or failed
