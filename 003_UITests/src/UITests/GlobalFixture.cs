@@ -23,11 +23,11 @@ namespace UITests
             FWHandler.PathProvider.PathToErrorScreen += testTime + "\\";
             // CreateDirectory also creates missing parent folders and does nothing if the folder
             // already exists.
-            DirectoryInfo di = Directory.CreateDirectory(FWHandler.PathProvider.PathToErrorScreen);
+            Directory.CreateDirectory(FWHandler.PathProvider.PathToErrorScreen);
             // Appending mutates the static path, so this must run only once per process, or the
             // folders keep nesting.
             FWHandler.PathProvider.PathToErrorScreen += "Error_pictures\\";
-            DirectoryInfo di2 = Directory.CreateDirectory(FWHandler.PathProvider.PathToErrorScreen);
+            Directory.CreateDirectory(FWHandler.PathProvider.PathToErrorScreen);
         }
     }
 }

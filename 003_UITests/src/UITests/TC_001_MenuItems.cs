@@ -75,7 +75,7 @@ namespace UITests
                 IsClosed = false;
             }
             catch (Exception) { IsClosed = true; }
-            fileContentAfterSave = System.IO.File.Exists(PathProvider.Notepad_TestFile) ? System.IO.File.ReadAllText(@PathProvider.Notepad_TestFile) : "";
+            fileContentAfterSave = System.IO.File.Exists(PathProvider.Notepad_TestFile) ? System.IO.File.ReadAllText(PathProvider.Notepad_TestFile) : "";
             Assert.IsTrue(IsClosed, GuesErrorProvider.AppExitError);
             Assert.IsTrue(fileContentAfterSave == ValueProvider.Notepad_TestString, GuesErrorProvider.CompareTwoValuesFileError);
         }

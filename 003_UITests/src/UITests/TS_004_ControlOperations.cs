@@ -104,8 +104,7 @@ namespace UITests
             // Expects the inserted text to be two parts split by a space. If there is no space,
             // valueParts[1] throws.
             string[] valueParts = value.Split(' ');
-            // Despite its name, valueParts[1] is compared with the date.
-            string time = valueParts[1];
+            string insertedDate = valueParts[1];
             // Takes the first part up to the colon as the hour, so "9:05" gives "9".
             string hours = valueParts[0].Split(':')[0];
 
@@ -116,7 +115,7 @@ namespace UITests
             // the clock passes the hour between inserting and reading.
             string currentHour = DateTime.Now.Hour.ToString();
             
-            Assert.That(date == time, GuesErrorProvider.CompareTwoValuesTextBoxError);
+            Assert.That(date == insertedDate, GuesErrorProvider.CompareTwoValuesTextBoxError);
             Assert.That(currentHour == hours, GuesErrorProvider.CompareTwoValuesTextBoxError);
         }
     }

@@ -179,8 +179,7 @@ namespace UITests
 			CheckBox.Click("checkBoxUseRtc", 0);
 			Button.Invoke("buttonNext", 0);
 			OpenErrorsAndWarningIfClose();
-			// Waits a fixed 10000 instead of waitStandart.
-			Assert.True(Window.ElementExists("Error", 10000), GuesErrorProvider.ElementNotExistError);
+			Assert.True(Window.ElementExists("Error", waitStandart), GuesErrorProvider.ElementNotExistError);
 			CloseDebugIfOpen();
 		}
 

@@ -30,8 +30,8 @@ namespace UITests
 		//Запускаем формфактор, чтобы сгенерировался лог. 
 		public void TC_006_000_Dummy()
 		{
-			MenuItem.Invoke("File", 10000).Invoke("Show Welcome Screen", 10000);
-			Button.Click("labelAddProject", 10000);
+			MenuItem.Invoke("File", waitStandart).Invoke("Show Welcome Screen", waitStandart);
+			Button.Click("labelAddProject", waitStandart);
 			MenuItem.Click("Output Log", 0);
 
 

@@ -69,8 +69,8 @@ namespace UITests
                 // Index 1 is the second line found with the "Execute: " prefix. If the log holds
                 // fewer than two such lines, the indexer throws instead of failing the assertion.
                 List<string> getLogText = FileHandler.ReadSpecificText(FileHandler.OpenLastCreatedFile("C:\\Logs"), "Execute: ");
-                Assert.IsTrue(getLogText[1].ToString().Contains(BuildConfiguration2), GuesErrorProvider.StringNotContainsError);
-                Assert.IsTrue(getLogText[1].ToString().Contains(Build_UseRTC), GuesErrorProvider.StringNotContainsError);
+                Assert.IsTrue(getLogText[1].Contains(BuildConfiguration2), GuesErrorProvider.StringNotContainsError);
+                Assert.IsTrue(getLogText[1].Contains(Build_UseRTC), GuesErrorProvider.StringNotContainsError);
             }
             // Clicking the same controls again toggles them back off. Configuration and option are
             // cleared together so that later tests, especially TC_009_011, see nothing selected.
@@ -103,8 +103,8 @@ namespace UITests
             if (issueFlag)
             {
                 List<string> getLogText = FileHandler.ReadSpecificText(FileHandler.OpenLastCreatedFile("C:\\Logs"), "Execute: ");
-                Assert.IsTrue(getLogText[1].ToString().Contains(BuildConfiguration2), GuesErrorProvider.StringNotContainsError);
-                Assert.IsTrue(getLogText[1].ToString().Contains(Build_GenerateVersionHeaders), GuesErrorProvider.StringNotContainsError);
+                Assert.IsTrue(getLogText[1].Contains(BuildConfiguration2), GuesErrorProvider.StringNotContainsError);
+                Assert.IsTrue(getLogText[1].Contains(Build_GenerateVersionHeaders), GuesErrorProvider.StringNotContainsError);
             }
 
             // Here the option is cleared before the configuration, the reverse of the other tests.
@@ -130,11 +130,11 @@ namespace UITests
             // checked first, and the first log line is the fallback, also when there is no
             // second such line.
             var logFile = FileHandler.ReadSpecificText(FileHandler.OpenLastCreatedFile("C:\\Logs"), "Execute: ");
-            if (logFile.Count < 2 || !logFile[1].ToString().Contains(BuildConfiguration2))
+            if (logFile.Count < 2 || !logFile[1].Contains(BuildConfiguration2))
             {
                 issueFlag = true;
             }
-            if (logFile.Count < 2 || !logFile[1].ToString().Contains(Build_CleanProjectBinaries))
+            if (logFile.Count < 2 || !logFile[1].Contains(Build_CleanProjectBinaries))
             {
                 issueFlag = true;
             }
@@ -156,8 +156,8 @@ namespace UITests
             CloseDebugIfOpen();
             Window.Find("Build", waitStandart).Button.Click("Debug64", 0);
             ComboBox.Click("Scope", 0);
-            // One Down then Enter moves the Scope selection a single step. Line 151 presses Up
-            // once to return it.
+            // One Down then Enter moves the Scope selection a single step. The Up at the end of
+            // the test returns it.
             Input.KeyBoardSpecialType(EnumProviderPressSpecialKeys.ArrowDown).KeyBoardSpecialType(EnumProviderPressSpecialKeys.Enter);
             string verifyName = Window.Find("Build", waitStandart).Label.ElementName("labelBody", waitStandart);
             Assert.That(verifyName, Is.EqualTo(BuildOption4), GuesErrorProvider.CompareTwoValuesLabelError);
@@ -172,12 +172,12 @@ namespace UITests
             if (issueFlag)
             {
                 List<string> getLogText = FileHandler.ReadSpecificText(FileHandler.OpenLastCreatedFile("C:\\Logs"), "Execute: ");
-                Assert.IsTrue(getLogText[1].ToString().Contains(BuildConfiguration2), GuesErrorProvider.StringNotContainsError);
+                Assert.IsTrue(getLogText[1].Contains(BuildConfiguration2), GuesErrorProvider.StringNotContainsError);
             }
             Window.Find("Build", waitStandart).Button.Click("Debug64", 0);
             ComboBox.Click("Scope", 0);
-            // This undoes the single Down at line 133, so Scope is back at its starting entry for
-            // later tests.
+            // This undoes the single Down above, so Scope is back at its starting entry for later
+            // tests.
             Input.KeyBoardSpecialType(EnumProviderPressSpecialKeys.ArrowUp).KeyBoardSpecialType(EnumProviderPressSpecialKeys.Enter);
         }
 
@@ -201,11 +201,11 @@ namespace UITests
             WaitUntilFinish("statusBar", "Action", "started");
             WaitUntilActiveIsFinished("LongOperationForm");
             List<string> Scopeoption = FileHandler.ReadSpecificText(FileHandler.OpenLastCreatedFile("C:\\Logs"), "Execute: ");
-            if (Scopeoption.Count < 2 || !Scopeoption[1].ToString().Contains(BuildConfiguration2))
+            if (Scopeoption.Count < 2 || !Scopeoption[1].Contains(BuildConfiguration2))
             {
                 issueFlag = true;
             }
-            if (Scopeoption.Count < 2 || !Scopeoption[1].ToString().Contains(Build_CleanProjectBinaries))
+            if (Scopeoption.Count < 2 || !Scopeoption[1].Contains(Build_CleanProjectBinaries))
             {
                 issueFlag = true;
             }
@@ -250,8 +250,8 @@ namespace UITests
             if (issueFlag)
             {
                 List<string> getLogText = FileHandler.ReadSpecificText(FileHandler.OpenLastCreatedFile("C:\\Logs"), "Execute: ");
-                Assert.IsTrue(getLogText[1].ToString().Contains(BuildConfiguration2), GuesErrorProvider.StringNotContainsError);
-                Assert.IsTrue(getLogText[1].ToString().Contains(Build_RebuildModules), GuesErrorProvider.StringNotContainsError);
+                Assert.IsTrue(getLogText[1].Contains(BuildConfiguration2), GuesErrorProvider.StringNotContainsError);
+                Assert.IsTrue(getLogText[1].Contains(Build_RebuildModules), GuesErrorProvider.StringNotContainsError);
             }
             CheckBox.Click("Rebuild modules", 0);
             Window.Find("Build", waitStandart).Button.Click("Debug64", 0);
@@ -282,8 +282,8 @@ namespace UITests
             if (issueFlag)
             {
                 List<string> getLogText = FileHandler.ReadSpecificText(FileHandler.OpenLastCreatedFile("C:\\Logs"), "Execute: ");
-                Assert.IsTrue(getLogText[1].ToString().Contains(BuildConfiguration2), GuesErrorProvider.StringNotContainsError);
-                Assert.IsTrue(getLogText[1].ToString().Contains(Build_BuildModulresInParalel), GuesErrorProvider.StringNotContainsError);
+                Assert.IsTrue(getLogText[1].Contains(BuildConfiguration2), GuesErrorProvider.StringNotContainsError);
+                Assert.IsTrue(getLogText[1].Contains(Build_BuildModulresInParalel), GuesErrorProvider.StringNotContainsError);
             }
             CheckBox.Click("Build modules in parallel", 0);
             Window.Find("Build", waitStandart).Button.Click("Debug64", 0);
@@ -314,8 +314,8 @@ namespace UITests
             if (issueFlag)
             {
                 List<string> getLogText = FileHandler.ReadSpecificText(FileHandler.OpenLastCreatedFile("C:\\Logs"), "Execute: ");
-                Assert.IsTrue(getLogText[1].ToString().Contains(BuildConfiguration2), GuesErrorProvider.StringNotContainsError);
-                Assert.IsTrue(getLogText[1].ToString().Contains(Build_SkipPDBFilesSynn), GuesErrorProvider.StringNotContainsError);
+                Assert.IsTrue(getLogText[1].Contains(BuildConfiguration2), GuesErrorProvider.StringNotContainsError);
+                Assert.IsTrue(getLogText[1].Contains(Build_SkipPDBFilesSynn), GuesErrorProvider.StringNotContainsError);
             }
             CheckBox.Click("Skip PDB files synchronization", 0);
             Window.Find("Build", waitStandart).Button.Click("Debug64", 0);
@@ -346,8 +346,8 @@ namespace UITests
             if (issueFlag)
             {
                 List<string> getLogText = FileHandler.ReadSpecificText(FileHandler.OpenLastCreatedFile("C:\\Logs"), "Execute: ");
-                Assert.IsTrue(getLogText[1].ToString().Contains(BuildConfiguration2), GuesErrorProvider.StringNotContainsError);
-                Assert.IsTrue(getLogText[1].ToString().Contains(Build_SkipPackagenSynn), GuesErrorProvider.StringNotContainsError);
+                Assert.IsTrue(getLogText[1].Contains(BuildConfiguration2), GuesErrorProvider.StringNotContainsError);
+                Assert.IsTrue(getLogText[1].Contains(Build_SkipPackagenSynn), GuesErrorProvider.StringNotContainsError);
             }
             CheckBox.Click("Skip packages synchronization", 0);
             Window.Find("Build", waitStandart).Button.Click("Debug64", 0);
@@ -415,14 +415,14 @@ namespace UITests
             if (issueFlag)
             {
                 List<string> getLogText = FileHandler.ReadSpecificText(FileHandler.OpenLastCreatedFile("C:\\Logs"), "Execute: ");
-                Assert.IsTrue(getLogText[1].ToString().Contains(BuildConfiguration2), GuesErrorProvider.StringNotContainsError);
-                Assert.IsTrue(getLogText[1].ToString().Contains(Build_UseRTC), GuesErrorProvider.StringNotContainsError);
-                Assert.IsTrue(getLogText[1].ToString().Contains(Build_GenerateVersionHeaders), GuesErrorProvider.StringNotContainsError);
-                Assert.IsTrue(getLogText[1].ToString().Contains(Build_CleanProjectBinaries), GuesErrorProvider.StringNotContainsError);
-                Assert.IsTrue(getLogText[1].ToString().Contains(Build_RebuildModules), GuesErrorProvider.StringNotContainsError);
-                Assert.IsTrue(getLogText[1].ToString().Contains(Build_BuildModulresInParalel), GuesErrorProvider.StringNotContainsError);
-                Assert.IsTrue(getLogText[1].ToString().Contains(Build_SkipPDBFilesSynn), GuesErrorProvider.StringNotContainsError);
-                Assert.IsTrue(getLogText[1].ToString().Contains(Build_SkipPackagenSynn), GuesErrorProvider.StringNotContainsError);
+                Assert.IsTrue(getLogText[1].Contains(BuildConfiguration2), GuesErrorProvider.StringNotContainsError);
+                Assert.IsTrue(getLogText[1].Contains(Build_UseRTC), GuesErrorProvider.StringNotContainsError);
+                Assert.IsTrue(getLogText[1].Contains(Build_GenerateVersionHeaders), GuesErrorProvider.StringNotContainsError);
+                Assert.IsTrue(getLogText[1].Contains(Build_CleanProjectBinaries), GuesErrorProvider.StringNotContainsError);
+                Assert.IsTrue(getLogText[1].Contains(Build_RebuildModules), GuesErrorProvider.StringNotContainsError);
+                Assert.IsTrue(getLogText[1].Contains(Build_BuildModulresInParalel), GuesErrorProvider.StringNotContainsError);
+                Assert.IsTrue(getLogText[1].Contains(Build_SkipPDBFilesSynn), GuesErrorProvider.StringNotContainsError);
+                Assert.IsTrue(getLogText[1].Contains(Build_SkipPackagenSynn), GuesErrorProvider.StringNotContainsError);
             }
             Window.Find("Build", waitStandart).Button.Click("Debug64", 0);
             CheckBox.Click("Get component labels from RTC", 0);
@@ -473,7 +473,7 @@ namespace UITests
             if (issueFlag)
             {
                 List<string> getLogText = FileHandler.ReadSpecificText(FileHandler.OpenLastCreatedFile("C:\\Logs"), "Execute: ");
-                Assert.IsTrue(getLogText[1].ToString().Contains(BuildConfiguration2), GuesErrorProvider.StringNotContainsError);
+                Assert.IsTrue(getLogText[1].Contains(BuildConfiguration2), GuesErrorProvider.StringNotContainsError);
             }
             Window.Find("Build", waitStandart).Button.Click("Debug64", 0);
         }
@@ -500,7 +500,7 @@ namespace UITests
             if (issueFlag)
             {
                 List<string> getLogText = FileHandler.ReadSpecificText(FileHandler.OpenLastCreatedFile("C:\\Logs"), "Execute: ");
-                Assert.IsTrue(getLogText[1].ToString().Contains(BuildConfiguration4), GuesErrorProvider.StringNotContainsError);
+                Assert.IsTrue(getLogText[1].Contains(BuildConfiguration4), GuesErrorProvider.StringNotContainsError);
             }
             Window.Find("Build", waitStandart).Button.Click("Debug", 0);
         }
@@ -525,7 +525,7 @@ namespace UITests
             if (issueFlag)
             {
                 List<string> getLogText = FileHandler.ReadSpecificText(FileHandler.OpenLastCreatedFile("C:\\Logs"), "Execute: ");
-                Assert.IsTrue(getLogText[1].ToString().Contains(BuildConfiguration5), GuesErrorProvider.StringNotContainsError);
+                Assert.IsTrue(getLogText[1].Contains(BuildConfiguration5), GuesErrorProvider.StringNotContainsError);
             }
             Window.Find("Build", waitStandart).Button.Click("Release", 0);
         }
@@ -550,7 +550,7 @@ namespace UITests
             if (issueFlag)
             {
                 List<string> getLogText = FileHandler.ReadSpecificText(FileHandler.OpenLastCreatedFile("C:\\Logs"), "Execute: ");
-                Assert.IsTrue(getLogText[1].ToString().Contains(BuildConfiguration6), GuesErrorProvider.StringNotContainsError);
+                Assert.IsTrue(getLogText[1].Contains(BuildConfiguration6), GuesErrorProvider.StringNotContainsError);
             }
             // Clicking Release64 a second time deselects it, so no configuration stays chosen
             // after the last test.

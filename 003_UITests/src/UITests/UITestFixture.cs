@@ -103,7 +103,7 @@ namespace UITests
                     // ten seconds even if the label stays visible.
                     while (Label.IsVisible(name, 0) && count != 10)
                     {
-                        System.Threading.Thread.Sleep(1000);
+                        System.Threading.Thread.Sleep(waitFast);
                         count++;
                     }
                 }
@@ -132,13 +132,13 @@ namespace UITests
         {
             MenuItem.Invoke("File", waitStandart)
                 .Invoke("Show Welcome Screen", waitStandart);
-            Button.Click("labelAddProject", 10 * 1000);
+            Button.Click("labelAddProject", waitStandart);
             RadioButton.Click("radioButton2", waitStandart);
             TextBox.Find("1001", 0).Text = PathProvider.PathToProjectLocal;
             Button.Invoke("buttonNext", 0);
             // The path box is filled again after the first Next, once for each wizard page.
             TextBox.Find("1001", 0).Text = PathProvider.PathToProjectLocal;
-            Button.Invoke("buttonNext", 10 * 1000);
+            Button.Invoke("buttonNext", waitStandart);
 
             // Fails unless the Synchronize window appears within waitSlow.
             Assert.False(!Window.ElementExists("Synchronize", waitSlow));
